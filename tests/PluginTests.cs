@@ -1,0 +1,41 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace SchizoMode.Tests
+{
+    public class PluginTests
+    {
+        private const string Source = "GetOutOfMyHeadGetOutOfMyHeadGetOutOfMyHead";
+
+        // The mod loader loads the plugin once; PatchAll twice would add the postfix twice.
+        static PluginTests()
+        {
+            new EntryPoint().Load();
+        }
+
+        [Fact]
+        public void ExpeditionStartPutsTheFirstBlobSurfaceUnderTheFloorAndHearsTheVoices()
+        {
+            Material rock = new Material { name = "Rock" };
+            Material blob = new Material { name = "BlobSurface_A" };
+            new Material { name = "BlobSurface_B" };
+            GameObject world = new GameObject("World (LG_Floor)");
+            Renderer floor = world.AddComponent<Renderer>();
+            Renderer child = new GameObject("Child", world).AddComponent<Renderer>();
+            Renderer elsewhere = new GameObject("Elsewhere").AddComponent<Renderer>();
+            elsewhere.sharedMaterial = rock;
+            StringWriter log = new StringWriter();
+            Console.SetOut(log);
+
+            WardenObjectiveManager.OnLocalPlayerStartExpedition();
+
+            Assert.Same(blob, floor.sharedMaterial);
+            Assert.Same(blob, child.sharedMaterial);
+            Assert.Same(rock, elsewhere.sharedMaterial);
+            Assert.Equal(8, log.ToString().Split(Environment.NewLine).Count(line => line == $"[Error  :{Source}] THE VOICES"));
+        }
+    }
+}
