@@ -14,7 +14,6 @@ namespace SchizoMode
             m_Harmony = new Harmony("com.TheVoices.AAAAAAAAAAA");
             m_Harmony.PatchAll();
 
-            // Verbose discards its argument, so this line logs nothing.
             GetOutOfMyHeadGetOutOfMyHeadGetOutOfMyHeadLogger.Verbose("Applied all patches!");
         }
     }

@@ -22,9 +22,9 @@ namespace SchizoMode
 
         public static void Info(object data) => _logger.LogMessage(Format(data));
         /// <summary>
-        /// Verbose drops its input and never reaches the log source.
+        /// Verbose writes at debug level, since the log source has no verbose level.
         /// </summary>
-        public static void Verbose(object data) { }
+        public static void Verbose(object data) => _logger.LogDebug(Format(data));
         public static void Debug(object data) => _logger.LogDebug(Format(data));
         public static void Error(object data) => _logger.LogError(Format(data));
     }

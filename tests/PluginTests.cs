@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using HarmonyLib;
 using UnityEngine;
 using Xunit;
 
@@ -9,11 +10,22 @@ namespace SchizoMode.Tests
     public class PluginTests
     {
         private const string Source = "GetOutOfMyHeadGetOutOfMyHeadGetOutOfMyHead";
+        private static readonly StringWriter s_LoadLog = new StringWriter();
 
         // The mod loader loads the plugin once; PatchAll twice would add the postfix twice.
         static PluginTests()
         {
+            Console.SetOut(s_LoadLog);
             new EntryPoint().Load();
+        }
+
+        [Fact]
+        public void LoadPatchesTheExpeditionStartAndSaysSo()
+        {
+            Patches patches = Harmony.GetPatchInfo(typeof(WardenObjectiveManager).GetMethod(nameof(WardenObjectiveManager.OnLocalPlayerStartExpedition)));
+
+            Assert.Contains(patches.Postfixes, patch => patch.owner == "com.TheVoices.AAAAAAAAAAA");
+            Assert.Contains($"[Debug  :{Source}] Applied all patches!", s_LoadLog.ToString().Split(Environment.NewLine));
         }
 
         [Fact]
