@@ -24,7 +24,7 @@ namespace SchizoMode
         /// <summary>
         /// Verbose writes at debug level, since the log source has no verbose level.
         /// </summary>
-        public static void Verbose(object data) => _logger.LogDebug(Format(data));
+        public static void Verbose(object data) => Debug(data);
         public static void Debug(object data) => _logger.LogDebug(Format(data));
         public static void Error(object data) => _logger.LogError(Format(data));
     }
