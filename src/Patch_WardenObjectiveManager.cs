@@ -17,11 +17,11 @@ namespace SchizoMode
             Material mat = null;
             // The first material whose name contains "BlobSurface" wins; if none matches, mat
             // stays null.
-            foreach (Material mat_ in UnityEngine.Object.FindObjectsOfTypeAll(Il2CppType.From(typeof(Material))).Select(x => x.Cast<Material>()))
+            foreach (Material material in UnityEngine.Object.FindObjectsOfTypeAll(Il2CppType.From(typeof(Material))).Select(x => x.Cast<Material>()))
             {
-                if (mat_.name.Contains("BlobSurface"))
+                if (material.name.Contains("BlobSurface"))
                 {
-                    mat = mat_;
+                    mat = material;
                     break;
                 }
             }
